@@ -20,6 +20,6 @@ class Setup {
    // entry, stops the install. Existing files are overwritten.
    using(Stream s=Assembly.GetExecutingAssembly().GetManifestResourceStream("miner.zip"))using(ZipArchive z=new ZipArchive(s,ZipArchiveMode.Read))foreach(ZipArchiveEntry e in z.Entries){if(e.FullName!=Path.GetFileName(e.FullName))throw new InvalidDataException("Invalid package path.");string p=Path.Combine(dest,e.FullName);using(Stream i=e.Open())using(FileStream o=File.Create(p))i.CopyTo(o);}  
    if(test) return 0;
-   object wsh=Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));dynamic link=((dynamic)wsh).CreateShortcut(shortcut);link.TargetPath=Path.Combine(app,"Start Miner.cmd");link.WorkingDirectory=app;link.Save();
+   dynamic wsh=Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));dynamic link=wsh.CreateShortcut(shortcut);link.TargetPath=Path.Combine(app,"Start Miner.cmd");link.WorkingDirectory=app;link.Save();
    MessageBox.Show("Installed. Open Dorvero Solo Miner from Start.\n\nTo remove it, run Uninstall.cmd in "+app+". Your wallet is kept separately.","Dorvero Solo Miner");return 0;
   } catch(Exception f){ if(args.Length==0)MessageBox.Show(f.Message,"Dorvero Solo Miner Setup");return 1;}}}
